@@ -1,12 +1,10 @@
 using System;
 using System.Windows.Forms;
 using CT.OnlineSrv;
-using CT.General;
 
 #region imports
 
 using System.Drawing.Printing;
-using Freeware;
 
 #endregion
 
