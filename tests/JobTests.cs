@@ -156,7 +156,8 @@ public class JobTests : IDisposable
         string strText = File.ReadAllText(Path.Combine(Mod_GBVariables.gb_strExportPath, "Form16_E1.txt"));
         foreach (string str in new[] { "PNEA12345B", "Ravi", "Gross salary: 620000", "Q1 | 192 | 30/04/2025 | 50000 | 5000 | 0510001 | 07/05/2025 | 101", "Total TDS: 5000", "Mumbai 400001", "A. Signer", "15/06/2026" })
             Assert.Contains(str, strText);
-        Assert.Contains("Motor car: 20000", File.ReadAllText(Path.Combine(this.strDir, "Export", (this.f_Click<Frm_Rep12BA>("mnuPrint12BA").f_Export() > 0 ? "Form12BA_E1.txt" : ""))));
+        Assert.Equal(2, this.f_Click<Frm_Rep12BA>("mnuPrint12BA").f_Export());
+        Assert.Contains("Motor car: 20000", File.ReadAllText(Path.Combine(Mod_GBVariables.gb_strExportPath, "Form12BA_E1.txt")));
     }
 
     [Fact]

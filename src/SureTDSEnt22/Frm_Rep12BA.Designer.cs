@@ -5,7 +5,6 @@ using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using CTPLDotNetLib;
 
 namespace SureTDSEnt22
 {
@@ -96,14 +95,7 @@ namespace SureTDSEnt22
 
         private void cmdExport_Click(object sender, EventArgs e)
         {
-            try
-            {
-                MessageBox.Show(this.f_Export() + " certificates written to " + Mod_GBVariables.gb_strExportPath, Mod_GBVariables.gb_strErrorMsgTitle);
-            }
-            catch (Exception ex)
-            {
-                new CTPLException(ex.Message, Mod_GBVariables.gb_strErrorMsgTitle, CTPLException.enumErrorLevel.Fatal, this.Name, "cmdExport_Click", Mod_GBVariables.gb_strErrorLogPath);
-            }
+            Mod_Certificate.p_Export(this, this.f_Export);
         }
 
         public int f_Export()

@@ -33,6 +33,7 @@ namespace SureTDSEnt22
             this.cmdSave.Text = "&Save";
             this.cmdSave.Dock = DockStyle.Bottom;
             this.cmdSave.Visible = this.actSave != null;
+            this.grdReport.CellFormatting += new DataGridViewCellFormattingEventHandler(this.grdReport_CellFormatting);
             this.cmdSave.Click += new EventHandler(this.cmdSave_Click);
             this.Controls.Add(this.grdReport);
             this.Controls.Add(this.cmdSave);
@@ -46,6 +47,16 @@ namespace SureTDSEnt22
             ctlParent.Controls.Add(new Label { Text = strCaption, Location = new System.Drawing.Point(12, intTop + 3), AutoSize = true });
             ctlField.SetBounds(150, intTop, 260, 22);
             ctlParent.Controls.Add(ctlField);
+        }
+
+        // Dates as dd/MM/yyyy.
+        private void grdReport_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (e.Value is DateTime)
+            {
+                e.Value = Mod_Reports.f_Text(e.Value);
+                e.FormattingApplied = true;
+            }
         }
 
         private void cmdSave_Click(object sender, EventArgs e)

@@ -1,8 +1,11 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Windows.Forms;
+using CTPLDotNetLib;
 
 namespace SureTDSEnt22
 {
@@ -32,6 +35,19 @@ namespace SureTDSEnt22
             }
             sb.AppendLine("Total amount paid: " + deductions.Sum(dr => Mod_Reports.f_Sum(dr, "Amount")));
             sb.AppendLine("Total TDS: " + deductions.Sum(dr => Mod_Reports.f_Sum(dr, "TDS")));
+        }
+
+        // A form's Export button: runs its export and says how many certificates it wrote.
+        public static void p_Export(Form frmCertificate, Func<int> fnExport)
+        {
+            try
+            {
+                MessageBox.Show(fnExport() + " certificates written to " + Mod_GBVariables.gb_strExportPath, Mod_GBVariables.gb_strErrorMsgTitle);
+            }
+            catch (Exception ex)
+            {
+                new CTPLException(ex.Message, Mod_GBVariables.gb_strErrorMsgTitle, CTPLException.enumErrorLevel.Fatal, frmCertificate.Name, "cmdExport_Click", Mod_GBVariables.gb_strErrorLogPath);
+            }
         }
 
         // Writes one certificate into the folder that setting ExportPath names.
