@@ -224,8 +224,15 @@ public class JobTests : IDisposable
     }
 
     [Fact]
-    public void RestoredCompany_BecomesTheCurrentOne()
+    public void RestoredCompany_BecomesTheCurrentOne_AndReplacesNoCompanyFile()
     {
+        string strBackup = Path.Combine(this.strDir, "Company.xml");
+        Assert.True(this.frmMDI.f_BackUpData(strBackup));
+        Mod_CompanyData.gb_dsData.Tables["Deductee"].Clear();
+        Mod_CompanyData.p_Save();
+        Assert.False(this.frmMDI.f_RestoreCompany(strBackup));
+        Mod_CompanyData.p_Load();
+        Assert.Empty(Mod_CompanyData.gb_dsData.Tables["Deductee"].Rows);
         string strOther = Path.Combine(this.strDir, "Other.xml");
         DataSet ds = Mod_CompanyData.f_NewDataSet();
         ds.Tables["Deductee"].Rows.Add("X1", "26Q", "Other Party", "CCCCC3333C", "Agra");

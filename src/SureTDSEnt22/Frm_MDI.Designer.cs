@@ -84,7 +84,6 @@ namespace SureTDSEnt22
                     this.mnuSendFeedback = new MenuCommand("Send feedback"), this.mnuCheckForUpdate = new MenuCommand("Check for update"), this.mnuUpdate = new MenuCommand("Update"),
                     this.mnuListOfFacCenter = new MenuCommand("List of facilitation centres"), this.mnuAboutUs = new MenuCommand("About us"))
             });
-            this.MainMenuStrip = this.mnuMain;
             this.Controls.Add(this.mnuMain);
             this.IsMdiContainer = true;
             this.ClientSize = new System.Drawing.Size(1000, 680);

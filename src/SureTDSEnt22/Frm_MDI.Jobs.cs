@@ -135,13 +135,13 @@ namespace SureTDSEnt22
             }
         }
 
-        // The backup is copied into the data folder under its own name and becomes the current company.
+        // The backup is copied into the data folder under its own name and becomes the current company; a company file of that name is not replaced.
         public bool f_RestoreCompany(string strPath)
         {
             try
             {
                 string strTarget = Path.Combine(Path.GetDirectoryName(Mod_GBVariables.gb_strDataPath), Path.GetFileName(strPath));
-                File.Copy(strPath, strTarget, true);
+                File.Copy(strPath, strTarget, false);
                 Mod_GBVariables.p_SaveSetting("DataPath", strTarget);
                 Mod_CompanyData.p_Load();
                 return true;

@@ -22,6 +22,7 @@ namespace SureTDSEnt22
                 lblCity.Text = frmInputCompTAN.txtCity.Text;
                 lblPincode.Text = frmInputCompTAN.txtPinCode.Text;
             }
+            frmInputCompTAN.Dispose();
         }
     }
 }
