@@ -1,6 +1,5 @@
 using System;
 using Crownwood.Magic.Menus;
-// ReSharper disable once CheckNamespace
 namespace SureTDSEnt22
 {
 public partial class Frm_MDI
