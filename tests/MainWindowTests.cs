@@ -11,12 +11,12 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 // Each test runs on a company file of its own, in a folder of its own, through the main window as the program opens it.
-public class JobTests : IDisposable
+public class MainWindowTests : IDisposable
 {
     private readonly string strDir = Path.Combine(Path.GetTempPath(), "SureTDSTests", Guid.NewGuid().ToString("N"));
     private readonly Frm_MDI frmMDI;
 
-    public JobTests()
+    public MainWindowTests()
     {
         this.p_UseFolder();
         DataSet ds = Mod_CompanyData.f_NewDataSet();
