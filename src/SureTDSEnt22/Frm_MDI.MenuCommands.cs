@@ -1,17 +1,10 @@
 using System;
 using System.Windows.Forms;
 using CT.OnlineSrv;
-
-#region imports
-
 using System.Drawing.Printing;
-
-#endregion
 
 namespace SureTDSEnt22
 {
-	#region named MDI
-
     public partial class Frm_MDI : System.Windows.Forms.Form
     {
         #region "Property"
@@ -22,12 +15,12 @@ namespace SureTDSEnt22
 			set {
 				System.EventHandler handler = new System.EventHandler(mnuListOfPartieswoPAN_Click);
 				Crownwood.Magic.Menus.MenuCommand tmp = _mnuListOfPartieswoPAN ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click -= handler;
 				}
 				_mnuListOfPartieswoPAN = value;
 				tmp = _mnuListOfPartieswoPAN ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click += handler;
 				}
 			}
@@ -39,12 +32,12 @@ namespace SureTDSEnt22
 			set {
 				System.EventHandler handler = new System.EventHandler(mnuCIT_Click);
 				Crownwood.Magic.Menus.MenuCommand tmp = _mnuCIT ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click -= handler;
 				}
 				_mnuCIT = value;
 				tmp = _mnuCIT ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click += handler;
 				}
 			}
@@ -56,12 +49,12 @@ namespace SureTDSEnt22
 			set {
 				System.EventHandler handler = new System.EventHandler(mnuControlChart_Click);
 				Crownwood.Magic.Menus.MenuCommand tmp = _mnuControlChart ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click -= handler;
 				}
 				_mnuControlChart = value;
 				tmp = _mnuControlChart ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click += handler;
 				}
 			}
@@ -73,12 +66,12 @@ namespace SureTDSEnt22
 			set {
 				System.EventHandler handler = new System.EventHandler(mnuPrint16A_Click);
 				Crownwood.Magic.Menus.MenuCommand tmp = _mnuPrint16A ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click -= handler;
 				}
 				_mnuPrint16A = value;
 				tmp = _mnuPrint16A ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click += handler;
 				}
 			}
@@ -90,12 +83,12 @@ namespace SureTDSEnt22
 			set {
 				System.EventHandler handler = new System.EventHandler(mnuPrint16A_Qtr_Click);
 				Crownwood.Magic.Menus.MenuCommand tmp = _mnuPrint16A_Qtr ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click -= handler;
 				}
 				_mnuPrint16A_Qtr = value;
 				tmp = _mnuPrint16A_Qtr ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click += handler;
 				}
 			}
@@ -107,12 +100,12 @@ namespace SureTDSEnt22
 			set {
 				System.EventHandler handler = new System.EventHandler(mnuPrint27D_Click);
 				Crownwood.Magic.Menus.MenuCommand tmp = _mnuPrint27D ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click -= handler;
 				}
 				_mnuPrint27D = value;
 				tmp = _mnuPrint27D ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click += handler;
 				}
 			}
@@ -124,12 +117,12 @@ namespace SureTDSEnt22
 			set {
 				System.EventHandler handler = new System.EventHandler(mnuPrint16_Click);
 				Crownwood.Magic.Menus.MenuCommand tmp = _mnuPrint16 ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click -= handler;
 				}
 				_mnuPrint16 = value;
 				tmp = _mnuPrint16 ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click += handler;
 				}
 			}
@@ -141,12 +134,12 @@ namespace SureTDSEnt22
 			set {
 				System.EventHandler handler = new System.EventHandler(mnuPrint16AA_Click);
 				Crownwood.Magic.Menus.MenuCommand tmp = _mnuPrint16AA ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click -= handler;
 				}
 				_mnuPrint16AA = value;
 				tmp = _mnuPrint16AA ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click += handler;
 				}
 			}
@@ -158,12 +151,12 @@ namespace SureTDSEnt22
 			set {
 				System.EventHandler handler = new System.EventHandler(mnuPrint12BA_Click);
 				Crownwood.Magic.Menus.MenuCommand tmp = _mnuPrint12BA ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click -= handler;
 				}
 				_mnuPrint12BA = value;
 				tmp = _mnuPrint12BA ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click += handler;
 				}
 			}
@@ -175,12 +168,12 @@ namespace SureTDSEnt22
 			set {
 				System.EventHandler handler = new System.EventHandler(mnuPANApp_Click);
 				Crownwood.Magic.Menus.MenuCommand tmp = _mnuPANApp ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click -= handler;
 				}
 				_mnuPANApp = value;
 				tmp = _mnuPANApp ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click += handler;
 				}
 			}
@@ -192,12 +185,12 @@ namespace SureTDSEnt22
 			set {
 				System.EventHandler handler = new System.EventHandler(mnuPANCorrApp_Click);
 				Crownwood.Magic.Menus.MenuCommand tmp = _mnuPANCorrApp ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click -= handler;
 				}
 				_mnuPANCorrApp = value;
 				tmp = _mnuPANCorrApp ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click += handler;
 				}
 			}
@@ -209,12 +202,12 @@ namespace SureTDSEnt22
 			set {
 				System.EventHandler handler = new System.EventHandler(mnuTANApp_Click);
 				Crownwood.Magic.Menus.MenuCommand tmp = _mnuTANApp ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click -= handler;
 				}
 				_mnuTANApp = value;
 				tmp = _mnuTANApp ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click += handler;
 				}
 			}
@@ -226,12 +219,12 @@ namespace SureTDSEnt22
 			set {
 				System.EventHandler handler = new System.EventHandler(mnuTANCorrApp_Click);
 				Crownwood.Magic.Menus.MenuCommand tmp = _mnuTANCorrApp ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click -= handler;
 				}
 				_mnuTANCorrApp = value;
 				tmp = _mnuTANCorrApp ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click += handler;
 				}
 			}
@@ -243,12 +236,12 @@ namespace SureTDSEnt22
 			set {
 				System.EventHandler handler = new System.EventHandler(mnuChallan281_Click);
 				Crownwood.Magic.Menus.MenuCommand tmp = _mnuChallan281 ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click -= handler;
 				}
 				_mnuChallan281 = value;
 				tmp = _mnuChallan281 ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click += handler;
 				}
 			}
@@ -260,12 +253,12 @@ namespace SureTDSEnt22
 			set {
 				System.EventHandler handler = new System.EventHandler(mnuPrintChallan17_Click);
 				Crownwood.Magic.Menus.MenuCommand tmp = _mnuPrintChallan17 ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click -= handler;
 				}
 				_mnuPrintChallan17 = value;
 				tmp = _mnuPrintChallan17 ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click += handler;
 				}
 			}
@@ -277,12 +270,12 @@ namespace SureTDSEnt22
 			set {
 				System.EventHandler handler = new System.EventHandler(mnuPrintForm24C_Click);
 				Crownwood.Magic.Menus.MenuCommand tmp = _mnuPrintForm24C ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click -= handler;
 				}
 				_mnuPrintForm24C = value;
 				tmp = _mnuPrintForm24C ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click += handler;
 				}
 			}
@@ -294,12 +287,12 @@ namespace SureTDSEnt22
 			set {
 				System.EventHandler handler = new System.EventHandler(mnuCR_Click);
 				Crownwood.Magic.Menus.MenuCommand tmp = _mnuCR ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click -= handler;
 				}
 				_mnuCR = value;
 				tmp = _mnuCR ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click += handler;
 				}
 			}
@@ -311,12 +304,12 @@ namespace SureTDSEnt22
 			set {
 				System.EventHandler handler = new System.EventHandler(mnuChallanPrintUtility_Click);
 				Crownwood.Magic.Menus.MenuCommand tmp = _mnuChallanPrintUtility ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click -= handler;
 				}
 				_mnuChallanPrintUtility = value;
 				tmp = _mnuChallanPrintUtility ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click += handler;
 				}
 			}
@@ -328,12 +321,12 @@ namespace SureTDSEnt22
 			set {
 				System.EventHandler handler = new System.EventHandler(mnuOnlineSrv_Click);
 				Crownwood.Magic.Menus.MenuCommand tmp = _mnuOnlineSrv ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click -= handler;
 				}
 				_mnuOnlineSrv = value;
 				tmp = _mnuOnlineSrv ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click += handler;
 				}
 			}
@@ -345,12 +338,12 @@ namespace SureTDSEnt22
 			set {
 				System.EventHandler handler = new System.EventHandler(mnuPDFSigner_Click);
 				Crownwood.Magic.Menus.MenuCommand tmp = _mnuPDFSigner ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click -= handler;
 				}
 				_mnuPDFSigner = value;
 				tmp = _mnuPDFSigner ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click += handler;
 				}
 			}
@@ -362,12 +355,12 @@ namespace SureTDSEnt22
 			set {
 				System.EventHandler handler = new System.EventHandler(mnuRestoreData_Click);
 				Crownwood.Magic.Menus.MenuCommand tmp = _mnuRestoreData ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click -= handler;
 				}
 				_mnuRestoreData = value;
 				tmp = _mnuRestoreData ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click += handler;
 				}
 			}
@@ -379,12 +372,12 @@ namespace SureTDSEnt22
 			set {
 				System.EventHandler handler = new System.EventHandler(mnuRestoreCompany_Click);
 				Crownwood.Magic.Menus.MenuCommand tmp = _mnuRestoreCompany ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click -= handler;
 				}
 				_mnuRestoreCompany = value;
 				tmp = _mnuRestoreCompany ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click += handler;
 				}
 			}
@@ -396,12 +389,12 @@ namespace SureTDSEnt22
 			set {
 				System.EventHandler handler = new System.EventHandler(mnuNotepad_Click);
 				Crownwood.Magic.Menus.MenuCommand tmp = _mnuNotepad ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click -= handler;
 				}
 				_mnuNotepad = value;
 				tmp = _mnuNotepad ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click += handler;
 				}
 			}
@@ -413,12 +406,12 @@ namespace SureTDSEnt22
 			set {
 				System.EventHandler handler = new System.EventHandler(mnuCalculator_Click);
 				Crownwood.Magic.Menus.MenuCommand tmp = _mnuCalculator ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click -= handler;
 				}
 				_mnuCalculator = value;
 				tmp = _mnuCalculator ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click += handler;
 				}
 			}
@@ -430,12 +423,12 @@ namespace SureTDSEnt22
 			set {
 				System.EventHandler handler = new System.EventHandler(mnuSendFeedback_Click);
 				Crownwood.Magic.Menus.MenuCommand tmp = _mnuSendFeedback ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click -= handler;
 				}
 				_mnuSendFeedback = value;
 				tmp = _mnuSendFeedback ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click += handler;
 				}
 			}
@@ -447,12 +440,12 @@ namespace SureTDSEnt22
 			set {
 				System.EventHandler handler = new System.EventHandler(mnuAll_Click);
 				Crownwood.Magic.Menus.MenuCommand tmp = _mnuAll ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click -= handler;
 				}
 				_mnuAll = value;
 				tmp = _mnuAll ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click += handler;
 				}
 			}
@@ -464,12 +457,12 @@ namespace SureTDSEnt22
 			set {
 				System.EventHandler handler = new System.EventHandler(mnuSalHeads_Click);
 				Crownwood.Magic.Menus.MenuCommand tmp = _mnuSalHeads ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click -= handler;
 				}
 				_mnuSalHeads = value;
 				tmp = _mnuSalHeads ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click += handler;
 				}
 			}
@@ -481,12 +474,12 @@ namespace SureTDSEnt22
 			set {
 				System.EventHandler handler = new System.EventHandler(mnuAllowances_Click);
 				Crownwood.Magic.Menus.MenuCommand tmp = _mnuAllowances ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click -= handler;
 				}
 				_mnuAllowances = value;
 				tmp = _mnuAllowances ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click += handler;
 				}
 			}
@@ -498,12 +491,12 @@ namespace SureTDSEnt22
 			set {
 				System.EventHandler handler = new System.EventHandler(mnuPerkHeads_Click);
 				Crownwood.Magic.Menus.MenuCommand tmp = _mnuPerkHeads ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click -= handler;
 				}
 				_mnuPerkHeads = value;
 				tmp = _mnuPerkHeads ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click += handler;
 				}
 			}
@@ -515,12 +508,12 @@ namespace SureTDSEnt22
 			set {
 				System.EventHandler handler = new System.EventHandler(mnuBackUpData_Click);
 				Crownwood.Magic.Menus.MenuCommand tmp = _mnuBackUpData ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click -= handler;
 				}
 				_mnuBackUpData = value;
 				tmp = _mnuBackUpData ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click += handler;
 				}
 			}
@@ -532,12 +525,12 @@ namespace SureTDSEnt22
 			set {
 				System.EventHandler handler = new System.EventHandler(mnuLaunchNSDL_Click);
 				Crownwood.Magic.Menus.MenuCommand tmp = _mnuLaunchNSDL ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click -= handler;
 				}
 				_mnuLaunchNSDL = value;
 				tmp = _mnuLaunchNSDL ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click += handler;
 				}
 			}
@@ -549,12 +542,12 @@ namespace SureTDSEnt22
 			set {
 				System.EventHandler handler = new System.EventHandler(mnuAboutUs_Click);
 				Crownwood.Magic.Menus.MenuCommand tmp = _mnuAboutUs ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click -= handler;
 				}
 				_mnuAboutUs = value;
 				tmp = _mnuAboutUs ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click += handler;
 				}
 			}
@@ -574,12 +567,12 @@ namespace SureTDSEnt22
 			set {
 				System.EventHandler handler = new System.EventHandler(mnuHelpCenter_Click);
 				Crownwood.Magic.Menus.MenuCommand tmp = _mnuHelpCenter ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click -= handler;
 				}
 				_mnuHelpCenter = value;
 				tmp = _mnuHelpCenter ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click += handler;
 				}
 			}
@@ -591,12 +584,12 @@ namespace SureTDSEnt22
 			set {
 				System.EventHandler handler = new System.EventHandler(mnuListOfFacCenter_Click);
 				Crownwood.Magic.Menus.MenuCommand tmp = _mnuListOfFacCenter ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click -= handler;
 				}
 				_mnuListOfFacCenter = value;
 				tmp = _mnuListOfFacCenter ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click += handler;
 				}
 			}
@@ -608,12 +601,12 @@ namespace SureTDSEnt22
 			set {
 				System.EventHandler handler = new System.EventHandler(mnuViewOtherForms_Click);
 				Crownwood.Magic.Menus.MenuCommand tmp = _mnuViewOtherForms ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click -= handler;
 				}
 				_mnuViewOtherForms = value;
 				tmp = _mnuViewOtherForms ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click += handler;
 				}
 			}
@@ -625,12 +618,12 @@ namespace SureTDSEnt22
 			set {
 				System.EventHandler handler = new System.EventHandler(mnuUpdate_Click);
 				Crownwood.Magic.Menus.MenuCommand tmp = _mnuUpdate ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click -= handler;
 				}
 				_mnuUpdate = value;
 				tmp = _mnuUpdate ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click += handler;
 				}
 			}
@@ -642,12 +635,12 @@ namespace SureTDSEnt22
 			set {
 				System.EventHandler handler = new System.EventHandler(mnuCheckForUpdate_Click);
 				Crownwood.Magic.Menus.MenuCommand tmp = _mnuCheckForUpdate ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click -= handler;
 				}
 				_mnuCheckForUpdate = value;
 				tmp = _mnuCheckForUpdate ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click += handler;
 				}
 			}
@@ -659,12 +652,12 @@ namespace SureTDSEnt22
 			set {
 				System.EventHandler handler = new System.EventHandler(mnuConfig_Click);
 				Crownwood.Magic.Menus.MenuCommand tmp = _mnuConfig ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click -= handler;
 				}
 				_mnuConfig = value;
 				tmp = _mnuConfig ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click += handler;
 				}
 			}
@@ -676,12 +669,12 @@ namespace SureTDSEnt22
 			set {
 				System.EventHandler handler = new System.EventHandler(mnuInstallJava_Click);
 				Crownwood.Magic.Menus.MenuCommand tmp = _mnuInstallJava ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click -= handler;
 				}
 				_mnuInstallJava = value;
 				tmp = _mnuInstallJava ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click += handler;
 				}
 			}
@@ -693,12 +686,12 @@ namespace SureTDSEnt22
 			set {
 				System.EventHandler handler = new System.EventHandler(mnuAcrobatRdr_Click);
 				Crownwood.Magic.Menus.MenuCommand tmp = _mnuAcrobatRdr ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click -= handler;
 				}
 				_mnuAcrobatRdr = value;
 				tmp = _mnuAcrobatRdr ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click += handler;
 				}
 			}
@@ -710,12 +703,12 @@ namespace SureTDSEnt22
 			set {
 				System.EventHandler handler = new System.EventHandler(mnuMDACSetup_Click);
 				Crownwood.Magic.Menus.MenuCommand tmp = _mnuMDACSetup ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click -= handler;
 				}
 				_mnuMDACSetup = value;
 				tmp = _mnuMDACSetup ;
-				if (!(tmp == null)) {
+				if (tmp != null) {
 					tmp.Click += handler;
 				}
 			}
@@ -723,7 +716,4 @@ namespace SureTDSEnt22
 
 		#endregion "Property."
     }
-
-	#endregion
-
 }

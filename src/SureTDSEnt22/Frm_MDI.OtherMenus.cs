@@ -298,6 +298,7 @@ namespace SureTDSEnt22
         {
             this.f_StartSetting("ListOfFacCenter");
         }
+
         private void mnuCheckForUpdate_Click(object sender, EventArgs e)
         {
             try

@@ -1,5 +1,6 @@
 using System;
 using Crownwood.Magic.Menus;
+
 namespace SureTDSEnt22
 {
 public partial class Frm_MDI
