@@ -13,22 +13,18 @@ namespace SureTDSEnt22
 			get { return _mskDateofIssue; }
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 			set {
-				KeyPressEventHandler nameKeyPressHandler = txtName_KeyPress;
-				EventHandler nameGotFocusHandler = txtName_GotFocus;
-				CancelEventHandler validatingHandler = mskDateofIssue_Validating;
-				KeyPressEventHandler dateKeyPressHandler = mskDateofIssue_KeyPressEvent;
 				if (_mskDateofIssue != null) {
-					_mskDateofIssue.KeyPress -= nameKeyPressHandler;
-					_mskDateofIssue.GotFocus -= nameGotFocusHandler;
-					_mskDateofIssue.Validating -= validatingHandler;
-					_mskDateofIssue.KeyPress -= dateKeyPressHandler;
+					_mskDateofIssue.KeyPress -= txtName_KeyPress;
+					_mskDateofIssue.GotFocus -= txtName_GotFocus;
+					_mskDateofIssue.Validating -= mskDateofIssue_Validating;
+					_mskDateofIssue.KeyPress -= mskDateofIssue_KeyPressEvent;
 				}
 				_mskDateofIssue = value;
 				if (_mskDateofIssue != null) {
-					_mskDateofIssue.KeyPress += nameKeyPressHandler;
-					_mskDateofIssue.GotFocus += nameGotFocusHandler;
-					_mskDateofIssue.Validating += validatingHandler;
-					_mskDateofIssue.KeyPress += dateKeyPressHandler;
+					_mskDateofIssue.KeyPress += txtName_KeyPress;
+					_mskDateofIssue.GotFocus += txtName_GotFocus;
+					_mskDateofIssue.Validating += mskDateofIssue_Validating;
+					_mskDateofIssue.KeyPress += mskDateofIssue_KeyPressEvent;
 				}
 			}
 		}

@@ -13,16 +13,16 @@ namespace SureTDSEnt22
 
         private void cmdCIT_Click(System.Object sender, System.EventArgs e)
         {
-            var frmInputCompTAN = new Frm_CTT();
-            frmInputCompTAN.Owner = this;
-            frmInputCompTAN.StartPosition = FormStartPosition.CenterParent;
-            if (frmInputCompTAN.ShowDialog() == DialogResult.OK)
+            var frmCIT = new Frm_CTT();
+            frmCIT.Owner = this;
+            frmCIT.StartPosition = FormStartPosition.CenterParent;
+            if (frmCIT.ShowDialog() == DialogResult.OK)
             {
-                lblAddress.Text = frmInputCompTAN.txtAddress.Text;
-                lblCity.Text = frmInputCompTAN.txtCity.Text;
-                lblPincode.Text = frmInputCompTAN.txtPinCode.Text;
+                lblAddress.Text = frmCIT.txtAddress.Text;
+                lblCity.Text = frmCIT.txtCity.Text;
+                lblPincode.Text = frmCIT.txtPinCode.Text;
             }
-            frmInputCompTAN.Dispose();
+            frmCIT.Dispose();
         }
     }
 }
