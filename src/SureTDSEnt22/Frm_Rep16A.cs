@@ -11,22 +11,18 @@ namespace SureTDSEnt22
     {
         public bool f_ResetExportVariables()
         {
-            bool flag2;
             try
             {
-                flag2 = true;
                 this.strIndIssueDates = null;
                 this.intCounter = 0;
-                return flag2;
+                return true;
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
-                ProjectData.SetProjectError(exception1);
-                Exception exception = exception1;
-                flag2 = false;
-                exception = new CTPLException(exception.Message, Mod_GBVariables.gb_strErrorMsgTitle, CTPLException.enumErrorLevel.Fatal, this.Name, "f_ResetExportVariables", Mod_GBVariables.gb_strErrorLogPath);
+                ProjectData.SetProjectError(exception);
+                new CTPLException(exception.Message, Mod_GBVariables.gb_strErrorMsgTitle, CTPLException.enumErrorLevel.Fatal, this.Name, "f_ResetExportVariables", Mod_GBVariables.gb_strErrorLogPath);
                 ProjectData.ClearProjectError();
-                return flag2;
+                return false;
             }
         }
     }
