@@ -174,7 +174,7 @@ public class MainWindowTests : IDisposable
     [Fact]
     public void CITDialog_SavesTheAddress_AndForm16ShowsIt()
     {
-        using (Frm_CTT frm = new Frm_CTT())
+        using (Frm_CIT frm = new Frm_CIT())
         {
             Assert.Equal("Mumbai", frm.txtCity.Text);
             frm.txtCity.Text = "Thane";

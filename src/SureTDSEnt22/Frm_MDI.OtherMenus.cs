@@ -46,7 +46,7 @@ namespace SureTDSEnt22
 
         private void mnuCIT_Click(object sender, EventArgs e)
         {
-            using (Frm_CTT frmCIT = new Frm_CTT())
+            using (Frm_CIT frmCIT = new Frm_CIT())
                 frmCIT.ShowDialog(this);
         }
 

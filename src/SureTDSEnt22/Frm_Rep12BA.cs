@@ -13,7 +13,7 @@ namespace SureTDSEnt22
 
         private void cmdCIT_Click(System.Object sender, System.EventArgs e)
         {
-            var frmCIT = new Frm_CTT();
+            var frmCIT = new Frm_CIT();
             frmCIT.Owner = this;
             frmCIT.StartPosition = FormStartPosition.CenterParent;
             if (frmCIT.ShowDialog() == DialogResult.OK)

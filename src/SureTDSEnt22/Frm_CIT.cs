@@ -6,12 +6,12 @@ using CTPLDotNetLib;
 namespace SureTDSEnt22
 {
     // The CIT (TDS) address: shows the one stored in the company data; OK saves what was typed.
-    public class Frm_CTT : Form
+    public class Frm_CIT : Form
     {
         internal TextBox txtAddress, txtCity, txtPinCode;
         private Button cmdOK, cmdCancel;
 
-        public Frm_CTT()
+        public Frm_CIT()
         {
             this.InitializeComponent();
             DataRow drCompany = Mod_CompanyData.f_Company();
@@ -38,7 +38,7 @@ namespace SureTDSEnt22
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.StartPosition = FormStartPosition.CenterParent;
             this.ClientSize = new System.Drawing.Size(424, 136);
-            this.Name = "Frm_CTT";
+            this.Name = "Frm_CIT";
             this.Text = "CIT (TDS) address";
         }
 
